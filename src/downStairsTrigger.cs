@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class downStairsTrigger : MonoBehaviour
+{
+    private void OnTriggerEnter2D(Collider2D collision)
+    {
+        if (collision.gameObject.name.Equals("Denis"))
+        {
+            GameObject.Find("Denis").GetComponent<PlayerMoveScript>().isDownStairs = true;
+            GameObject.Find("Denis").GetComponent<PlayerMoveScript>().stairsName = this.name;
+        }
+
+    }
+
+    private void OnTriggerExit2D(Collider2D collision)
+    {
+        if (collision.gameObject.name.Equals("Denis"))
+        {
+            GameObject.Find("Denis").GetComponent<PlayerMoveScript>().isDownStairs = false;
+            GameObject.Find("Denis").GetComponent<PlayerMoveScript>().stairsName = "";
+        }
+    }
+}
