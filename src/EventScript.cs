@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 public abstract class EventScript : MonoBehaviour
@@ -12,9 +11,7 @@ public abstract class EventScript : MonoBehaviour
     public abstract void activate (PlayerMoveScript player);
 
     public static EventScript getEventScript (PlayerMoveScript player) {
-        List<EventScript> list = new List<EventScript>(FindObjectsOfType<EventScript>());
-
-        foreach (EventScript o in list) {
+        foreach (EventScript o in FindObjectsOfType<EventScript>()) {
             if (o.isActivable(player))
                 return o;
         }
